@@ -17,22 +17,21 @@ namespace SysBasic
                 // namespace.
                 ManagementScope ms = new ManagementScope();
                 ObjectQuery oq = new ObjectQuery("SELECT DeviceID,Model,Signature,Name FROM Win32_DiskDrive");
-                ManagementObjectSearcher mos = new ManagementObjectSearcher(ms, oq);
-                ManagementObjectCollection moc = mos.Get();
+                using ManagementObjectSearcher mos = new ManagementObjectSearcher(ms, oq);
+                using ManagementObjectCollection moc = mos.Get();
                 DiskData hdd= new DiskData();
 
                 // Only the first drive the query enumerates is read; the break stops after it.
                 // With no drives, every field stays null.
                 foreach (ManagementObject mo in moc)
                 {
-                    // A null property makes ToString throw. The catch then discards any fields
-                    // already set and returns an empty DiskData.
-                    hdd.Model = (string)mo["Model"].ToString();
-                    hdd.Name = (string)mo["Name"].ToString();
-                    hdd.Signature = (string)mo["Signature"].ToString();
+                    // A null property, such as the Signature of a GPT disk, stays null; the
+                    // other fields are still read.
+                    hdd.Model = (string)mo["Model"]?.ToString();
+                    hdd.Name = (string)mo["Name"]?.ToString();
+                    hdd.Signature = (string)mo["Signature"]?.ToString();
                     break;
                 }
-                moc.Dispose();
                 return hdd;
             }
             catch
@@ -54,8 +53,8 @@ namespace SysBasic
                 ConnectionOptions co = new ConnectionOptions();
                 ManagementScope ms = new ManagementScope();
                 ObjectQuery oq = new ObjectQuery("SELECT SerialNumber FROM Win32_BIOS");
-                ManagementObjectSearcher mos = new ManagementObjectSearcher(ms, oq);
-                ManagementObjectCollection moc = mos.Get();
+                using ManagementObjectSearcher mos = new ManagementObjectSearcher(ms, oq);
+                using ManagementObjectCollection moc = mos.Get();
                 BIOSData bios = new BIOSData();
 
                 // Only the first BIOS entry is used. A null SerialNumber throws, and the catch
@@ -81,8 +80,8 @@ namespace SysBasic
                 ConnectionOptions co = new ConnectionOptions();
                 ManagementScope ms = new ManagementScope();
                 ObjectQuery oq = new ObjectQuery("SELECT MacAddress FROM Win32_NetworkAdapter");
-                ManagementObjectSearcher mos = new ManagementObjectSearcher(ms, oq);
-                ManagementObjectCollection moc = mos.Get();
+                using ManagementObjectSearcher mos = new ManagementObjectSearcher(ms, oq);
+                using ManagementObjectCollection moc = mos.Get();
                 NetworkAdapterData NetAdp = new NetworkAdapterData();
 
                 foreach (ManagementObject mo in moc)

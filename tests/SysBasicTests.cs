@@ -25,11 +25,11 @@ namespace SysBasic.Tests
         }
 
         [Fact]
-        public void GetHDDDetailIsEmptyWhenAPropertyIsNull()
+        public void GetHDDDetailKeepsModelAndNameWhenSignatureIsNull()
         {
             UseMachine("[Win32_DiskDrive]\nModel=A1\nName=D0\n");
             DiskData hdd = SysBasic.GetHDDDetail();
-            Assert.Null(hdd.Model);
+            Assert.Equal(("A1", "D0", null), (hdd.Model, hdd.Name, hdd.Signature));
         }
 
         [Fact]

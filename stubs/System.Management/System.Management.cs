@@ -27,7 +27,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly ObjectQuery query;
 
@@ -60,9 +60,13 @@ namespace System.Management
             }
             return moc;
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection
+    public class ManagementObjectCollection : IDisposable
     {
         internal readonly List<ManagementObject> Objects = new List<ManagementObject>();
 

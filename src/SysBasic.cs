@@ -27,9 +27,9 @@ namespace SysBasic
                 {
                     // A null property, such as the Signature of a GPT disk, stays null; the
                     // other fields are still read.
-                    hdd.Model = (string)mo["Model"]?.ToString();
-                    hdd.Name = (string)mo["Name"]?.ToString();
-                    hdd.Signature = (string)mo["Signature"]?.ToString();
+                    hdd.Model = mo["Model"]?.ToString();
+                    hdd.Name = mo["Name"]?.ToString();
+                    hdd.Signature = mo["Signature"]?.ToString();
                     break;
                 }
                 return hdd;
